@@ -39,8 +39,8 @@ namespace LuaFramework
 	public class ThreadManager : Manager
 	{
 		private static readonly HttpClient http = new HttpClient();
-		private readonly BlockingCollection<Tuple<ThreadEvent, Action<NotiData>>> events = new BlockingCollection<Tuple<ThreadEvent, Action<NotiData>>>();
-		private readonly ConcurrentQueue<Tuple<Action<NotiData>, NotiData>> done = new ConcurrentQueue<Tuple<Action<NotiData>, NotiData>>();
+		private readonly BlockingCollection<(ThreadEvent ev, Action<NotiData> func)> events = new BlockingCollection<(ThreadEvent, Action<NotiData>)>();
+		private readonly ConcurrentQueue<(Action<NotiData> func, NotiData data)> done = new ConcurrentQueue<(Action<NotiData>, NotiData)>();
 
 		void Awake()
 		{
@@ -51,14 +51,13 @@ namespace LuaFramework
 
 		public void AddEvent(ThreadEvent ev, Action<NotiData> func)
 		{
-			events.Add(Tuple.Create(ev, func));
+			events.Add((ev, func));
 		}
 
 		private void OnThread()
 		{
-			foreach (Tuple<ThreadEvent, Action<NotiData>> item in events.GetConsumingEnumerable())
+			foreach ((ThreadEvent ev, Action<NotiData> func) in events.GetConsumingEnumerable())
 			{
-				ThreadEvent ev = item.Item1;
 				string file = null;
 				try
 				{
@@ -77,16 +76,16 @@ namespace LuaFramework
 				{
 					Debug.LogError(e.Message);
 				}
-				done.Enqueue(Tuple.Create(item.Item2, new NotiData(ev.Key, file)));
+				done.Enqueue((func, new NotiData(ev.Key, file)));
 			}
 		}
 
 		// The Lua state is not thread-safe, so the functions run here, on the main thread.
 		void Update()
 		{
-			while (done.TryDequeue(out Tuple<Action<NotiData>, NotiData> item))
+			while (done.TryDequeue(out (Action<NotiData> func, NotiData data) item))
 			{
-				item.Item1(item.Item2);
+				item.func(item.data);
 			}
 		}
 	}

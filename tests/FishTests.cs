@@ -69,6 +69,9 @@ assert(not fish1.isHook)");
 local hit = function() end
 fish1.FishIndex = 7; fish1.fishHP = 120; fish1.fishPrize = 30; fish1.fishScore = 500
 fish1.hitPlayerId = 'p2'; fish1.isHitEffect = true; fish1.HitCallBack = hit
+fish1.tagerRotation = {x = 1, y = 2, z = 3}; fish1.moveSpeed = 1.5; fish1.rotateSpeed = 30
+local r = fish1.tagerRotation
+assert(r.x == 1 and r.y == 2 and r.z == 3 and fish1.moveSpeed == 1.5 and fish1.rotateSpeed == 30)
 assert(fish1.FishIndex == 7 and fish1.fishHP == 120 and fish1.fishPrize == 30 and fish1.fishScore == 500)
 assert(fish1.hitPlayerId == 'p2' and fish1.isHitEffect and fish1.HitCallBack == hit)
 assert(tostring(fish1) == 'Fish1 (FishModel)' and fish2.FishIndex == 0)");
@@ -78,10 +81,6 @@ assert(tostring(fish1) == 'Fish1 (FishModel)' and fish2.FishIndex == 0)");
 	public void WrongCallsFailAsLuaErrors()
 	{
 		Run(@"
-local function fails(expected, f, ...)
-	local ok, message = pcall(f, ...)
-	assert(not ok and message:find(expected, 1, true), message)
-end
 fails('wrong number of arguments', fish1.Update)
 fails('FishModel expected', fish1.Update, resMgr)
 fails('boolean expected, got number', function() fish1.isDead = 1 end)

@@ -17,6 +17,12 @@ public abstract class GameTest
 	{
 		Application.persistentDataPath = dir;
 		Application.streamingAssetsPath = dir;
+		// fails(expected, f, ...): f(...) fails with an error that pcall catches and that says expected.
+		Run(@"
+function fails(expected, f, ...)
+	local ok, message = pcall(f, ...)
+	assert(not ok and message:find(expected, 1, true), message)
+end");
 	}
 
 	protected void Run(string chunk)

@@ -56,10 +56,6 @@ assert(#assets == 1 and #assets[1] == 2 and tostring(assets[1][1]) == 'Shark (Un
 	public void WrongArgumentsFailAsLuaErrors()
 	{
 		Run(@"
-local function fails(expected, f, ...)
-	local ok, message = pcall(f, ...)
-	assert(not ok and message:find(expected, 1, true), message)
-end
 fails('string expected, got table', resMgr.LoadPrefabSingle, resMgr, {}, 'Shark')
 fails('wrong number of arguments', resMgr.LoadPrefab, resMgr, 'fish.bundle', {'Shark'})
 fails('string[] expected, got string', resMgr.LoadAssetsAsync, resMgr, 'fish.bundle', 'Shark', print)

@@ -53,7 +53,7 @@ for _, option in ipairs({{'Realtime', 4}, {'Baked', 2}, {'Mixed', 1}}) do
 	assert(tostring(B[option[1]]) == option[1] and B.IntToEnum(option[2]) == B[option[1]], option[1])
 end
 assert(M.Auto ~= M.ForcePixel and B.Baked ~= B.Mixed)
-assert(not pcall(function() M.Auto = M.ForcePixel end))
-assert(not pcall(function() B.Baked = 1 end))");
+fails('Auto does not exist or is read-only', function() M.Auto = M.ForcePixel end)
+fails('Baked does not exist or is read-only', function() B.Baked = 1 end)");
 	}
 }

@@ -87,7 +87,6 @@ public class ThreadTests : GameTest
 		FramesUntil("results.Gone and results.After");
 		Run(@"
 assert(results.Gone[1] == nil and results.After[1] ~= nil)
-local ok, message = pcall(threadMgr.AddEvent, threadMgr, ThreadEvent.New(), 5)
-assert(not ok and message:find('expected, got number', 1, true), message)");
+fails('expected, got number', threadMgr.AddEvent, threadMgr, ThreadEvent.New(), 5)");
 	}
 }

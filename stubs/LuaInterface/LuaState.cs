@@ -102,7 +102,7 @@ end";
 			DoString(File.ReadAllText(fileName), "@" + fileName);
 		}
 
-		public void DoString(string chunk, string chunkName = "LuaState.cs")
+		public void DoString(string chunk, string chunkName = "chunk")
 		{
 			if (lua.LoadString(chunk, chunkName) != LuaStatus.OK || lua.PCall(0, 0, 0) != LuaStatus.OK)
 			{
@@ -112,7 +112,7 @@ end";
 			}
 		}
 
-		public void BeginClass(Type t, Type baseType, string name = null)
+		public void BeginClass(Type t, Type baseType, string name)
 		{
 			lua.RawGetInteger(LuaRegistry.Index, newClass);
 			if (!PushClass(lua, baseType))
@@ -143,7 +143,7 @@ end";
 
 		public void BeginEnum(Type t)
 		{
-			BeginClass(t, null);
+			BeginClass(t, null, null);
 		}
 
 		public void EndClass()

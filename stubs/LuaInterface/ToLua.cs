@@ -20,15 +20,6 @@ namespace LuaInterface
 				case string s:
 					lua.PushString(s);
 					break;
-				case bool b:
-					lua.PushBoolean(b);
-					break;
-				case int i:
-					lua.PushInteger(i);
-					break;
-				case float or double:
-					lua.PushNumber(Convert.ToDouble(o));
-					break;
 				case LuaFunction func:
 					lua.RawGetInteger(LuaRegistry.Index, func.reference);
 					break;
