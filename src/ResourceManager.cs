@@ -28,26 +28,32 @@ namespace LuaFramework
 
 		public void WriteNumberToFile(int number, string fileName)
 		{
-			File.WriteAllText(Path.Combine(Application.persistentDataPath, fileName), number.ToString());
+			File.WriteAllText(DataPath(fileName, false), number.ToString());
 		}
 
 		// A number that was never written reads as "0".
 		public string ReadNumberFromFile(string fileName)
 		{
-			string path = Path.Combine(Application.persistentDataPath, fileName);
+			string path = DataPath(fileName, false);
 			return File.Exists(path) ? File.ReadAllText(path) : "0";
 		}
 
 		public void WriteStringToFile(string fileName, string text, bool isFullPath)
 		{
-			File.WriteAllText(isFullPath ? fileName : Path.Combine(Application.persistentDataPath, fileName), text);
+			File.WriteAllText(DataPath(fileName, isFullPath), text);
 		}
 
 		// Text that was never written reads as null.
 		public string ReadStringFromFile(string fileName, bool isFullPath)
 		{
-			string path = isFullPath ? fileName : Path.Combine(Application.persistentDataPath, fileName);
+			string path = DataPath(fileName, isFullPath);
 			return File.Exists(path) ? File.ReadAllText(path) : null;
+		}
+
+		// A full path as it is, else a name under the persistent data folder.
+		private static string DataPath(string fileName, bool isFullPath)
+		{
+			return isFullPath ? fileName : Path.Combine(Application.persistentDataPath, fileName);
 		}
 
 		public AssetBundle LoadAssetBundle(string abName)

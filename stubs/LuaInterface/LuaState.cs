@@ -63,7 +63,6 @@ end";
 		readonly List<KeraLua.LuaFunction> functions = new List<KeraLua.LuaFunction>();
 		readonly int newClass;
 		readonly int userdata;
-		readonly int objectClass;
 		int reg;
 
 		public LuaState()
@@ -80,7 +79,7 @@ end";
 			lua.RawGetInteger(LuaRegistry.Index, newClass);
 			lua.PushNil();
 			lua.Call(1, 1);
-			objectClass = lua.Ref(LuaRegistry.Index);
+			classes[typeof(object)] = lua.Ref(LuaRegistry.Index);
 		}
 
 		internal static LuaState Get(IntPtr L)
@@ -216,10 +215,7 @@ end";
 				objects.Add(o);
 				ids.Add(o, id);
 				Marshal.WriteInt32(L.NewUserData(sizeof(int)), id);
-				if (!PushClass(L, o.GetType()))
-				{
-					L.RawGetInteger(LuaRegistry.Index, objectClass);
-				}
+				PushClass(L, o.GetType());
 				L.GetField(-1, "meta");
 				L.Remove(-2);
 				L.SetMetaTable(-2);
