@@ -20,10 +20,6 @@ public class LuaFramework_ResourceManagerWrap
 	private static LuaInterface.LuaCSFunction _m_LoadAssetsAsyncPathStringArrayActionOfObjectArray_hotfix;
 	private static LuaInterface.LuaCSFunction _m_LoadAssetBundlePath_hotfix;
 	private static LuaInterface.LuaCSFunction _m_op_Equality_UnityEngine_Object_UnityEngine_Object_hotfix;
-	public LuaFramework_ResourceManagerWrap()
-	{
-	}
-	
 	
 	/// <summary>
 	/// Registrations must sit between BeginClass and EndClass. Passing Manager as the base type

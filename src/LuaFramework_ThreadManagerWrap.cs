@@ -10,10 +10,6 @@ public class LuaFramework_ThreadManagerWrap
 	private static LuaInterface.LuaCSFunction _m_Register_hotfix;
 	private static LuaInterface.LuaCSFunction _m_AddEventThreadEventAction_hotfix;
 	private static LuaInterface.LuaCSFunction _m_op_Equality_UnityEngine_Object_UnityEngine_Object_hotfix;
-	public LuaFramework_ThreadManagerWrap()
-	{
-	}
-	
 	
 	public static void Register(LuaInterface.LuaState L)
 	{
